@@ -1,0 +1,12 @@
+namespace 电子课表
+{
+    /// <summary>
+    /// Has only an empty constructor.
+    /// </summary>
+    class ReadIni
+    {
+        public ReadIni()
+        {
+        }
+    }
+}
