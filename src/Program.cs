@@ -81,6 +81,7 @@ namespace 电子课表
                 {
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
+                    new Main(); // 课表不显示，设置的每次修改都经 Main.frm1 落到它上面
                     Application.Run(new Setting());
                 }
             }

@@ -174,6 +174,8 @@ namespace 电子课表
 		}
 
 		string ml = Application.StartupPath;
+		string Server { get { return IniFunc.getString("Baisc", "Server", "203.0.113.10", ml + "\\Config.ini"); } }
+		string ApiServer { get { return IniFunc.getString("Baisc", "ApiServer", "https://schedule-api.example", ml + "\\Config.ini"); } }
 
 		private void ToumdUpDown_ValueChanged(object sender, EventArgs e)
 		{
@@ -231,7 +233,8 @@ namespace 电子课表
 
 		private void ResetBtn_Click(object sender, EventArgs e)
 		{
-
+			File.Delete(ml + "\\Config.ini");
+			Restart();
 		}
 
 		void Restart()
@@ -438,18 +441,18 @@ namespace 电子课表
 			Sets1.Visible = false;
 			GPU.Visible = false;
 			AboutLabel.Text = "小课表\n\n版权所有:Copyright © FenveVik cysario\n内核及线上资源支持：AChang阿长 © 2023" + "\n软件版本:" + Main.frm1.BBH;
-			AllRezhi.Text = GetHtmlFromUrl("http://203.0.113.10/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY&Code=AllClassesUpdateCode");
-			OnlineNumShow.Text = "当前在线数量\r\n" + WebApiGeter("https://schedule-api.example/API/PerAPI/APPAPI/Classes/ForOnlineNum.php") + "个";
+			AllRezhi.Text = GetHtmlFromUrl("http://" + Server + "/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY&Code=AllClassesUpdateCode");
+			OnlineNumShow.Text = "当前在线数量\r\n" + WebApiGeter(ApiServer + "/API/PerAPI/APPAPI/Classes/ForOnlineNum.php") + "个";
 		}
 
-		private void CheckUpdateBtn_Click(object sender, EventArgs e)
+		internal void CheckUpdateBtn_Click(object sender, EventArgs e)
 		{
 			string ue = ToServer("CheckClassesUpdate");
 			if (ue != "error")
 			{
 				if (ue != Main.frm1.BBH)
 				{
-					DialogResult r = MessageBox.Show("检测到新版本:" + ue + "\n" + GetHtmlFromUrl("http://203.0.113.10/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY") + "是否更新？\n从服务器源：203.0.113.10", "电子课表更新", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+					DialogResult r = MessageBox.Show("检测到新版本:" + ue + "\n" + GetHtmlFromUrl("http://" + Server + "/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY") + "是否更新？\n从服务器源：" + Server, "电子课表更新", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 					if (r == System.Windows.Forms.DialogResult.Yes)
 					{
 						notifyIcon1.BalloonTipText = "小课表";
@@ -457,12 +460,12 @@ namespace 电子课表
 						notifyIcon1.Visible = true;
 						notifyIcon1.ShowBalloonTip(0);
 						string gg = Application.StartupPath + "\\Update.exe";
-						HttpDownloadFile(GetHtmlFromUrl("http://203.0.113.10/API/GetUpdateLoca/Classes.php"), gg);
+						HttpDownloadFile(GetHtmlFromUrl("http://" + Server + "/API/GetUpdateLoca/Classes.php"), gg);
 						Process.Start(gg, "UpdateCode" + ue);
 						Process.GetCurrentProcess().Kill();
 					}
 				}
-				else
+				else if (sender != null)
 				{
 					MessageBox.Show("感谢您使用最新版本:" + Main.frm1.BBH + "\n资源服务器支持：FenveVik", "检查更新", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
@@ -495,7 +498,7 @@ namespace 电子课表
 		}
 		private string ToServer(string nr)
 		{
-			IPAddress ip = IPAddress.Parse("203.0.113.10");
+			IPAddress ip = IPAddress.Parse(Server);
 			Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
 			//尝试连接指定的IP和端口的服务端
@@ -742,13 +745,13 @@ namespace 电子课表
 					string cerk = System.Environment.CurrentDirectory + "\\电子课表(WinUI).cer";
 					EnterNewUI.Visible = false;
 					PROB.Visible = true;
-					HttpDownloadFile("http://203.0.113.10/Downloads/ClassesUI/CER.c", cerk);
+					HttpDownloadFile("http://" + Server + "/Downloads/ClassesUI/CER.c", cerk);
 					if (importCER(cerk))
 					{
 						File.Create(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CConfig.ini")).Dispose();
 						IniFunc.writeString("IniLocation", "ml", System.Environment.CurrentDirectory, Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\CConfig.ini");
 						string mse = System.Environment.CurrentDirectory + "\\UI.msixbundle";
-						DownloadFile("http://203.0.113.10/Downloads/ClassesUI/UI.ms", mse, PROB);
+						DownloadFile("http://" + Server + "/Downloads/ClassesUI/UI.ms", mse, PROB);
 						System.Diagnostics.Process.Start(mse);
 						IniFunc.writeString("Surface", "NewUI", "true", ml + "\\Config.ini");
 					}
@@ -847,7 +850,7 @@ namespace 电子课表
 		}
 		private void UpdateInfoOntime_Tick(object sender, EventArgs e)
 		{
-			OnlineNumShow.Text = "当前在线数量\r\n" + WebApiGeter("https://schedule-api.example/API/PerAPI/APPAPI/Classes/ForOnlineNum.php") + "个";
+			OnlineNumShow.Text = "当前在线数量\r\n" + WebApiGeter(ApiServer + "/API/PerAPI/APPAPI/Classes/ForOnlineNum.php") + "个";
 		}
 
 		private void SetFcolor_Click(object sender, EventArgs e)
