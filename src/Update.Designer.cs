@@ -15,9 +15,11 @@ namespace 电子课表
 
 		private void InitializeComponent()
 		{
+			this.components = new System.ComponentModel.Container();
 			this.UpdateTitle = new System.Windows.Forms.Label();
 			this.UpdateInfo = new System.Windows.Forms.Label();
 			this.UpdateProg = new System.Windows.Forms.ProgressBar();
+			this.InstallTimer = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			// 
 			// UpdateTitle
@@ -47,6 +49,12 @@ namespace 电子课表
 			this.UpdateProg.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
 			this.UpdateProg.TabIndex = 2;
 			// 
+			// InstallTimer
+			// 
+			this.InstallTimer.Enabled = true;
+			this.InstallTimer.Interval = 1500;
+			this.InstallTimer.Tick += new System.EventHandler(this.InstallTimer_Tick);
+			// 
 			// Update
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
@@ -63,7 +71,6 @@ namespace 电子课表
 			this.Name = "Update";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "小课表更新";
-			this.Shown += new System.EventHandler(this.Update_Shown);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
@@ -72,5 +79,6 @@ namespace 电子课表
 		private System.Windows.Forms.Label UpdateTitle;
 		private System.Windows.Forms.Label UpdateInfo;
 		private System.Windows.Forms.ProgressBar UpdateProg;
+		private System.Windows.Forms.Timer InstallTimer;
 	}
 }

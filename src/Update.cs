@@ -19,9 +19,9 @@ namespace 电子课表
 			UpdateInfo.Text = updatePath == "" ? "正在回退到上一版本..." : "正在安装新版本：" + updatePath + "...";
 		}
 
-		private void Update_Shown(object sender, EventArgs e)
+		private void InstallTimer_Tick(object sender, EventArgs e)
 		{
-			Refresh();
+			InstallTimer.Stop();
 			try
 			{
 				Directory.CreateDirectory(ml + "\\UpdateBackup");
