@@ -745,13 +745,13 @@ namespace 电子课表
 					string cerk = System.Environment.CurrentDirectory + "\\电子课表(WinUI).cer";
 					EnterNewUI.Visible = false;
 					PROB.Visible = true;
-					HttpDownloadFile("http://" + Server + "/Downloads/ClassesUI/CER.c", cerk);
+					HttpDownloadFile("http://203.0.113.10/Downloads/ClassesUI/CER.c", cerk);
 					if (importCER(cerk))
 					{
 						File.Create(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "CConfig.ini")).Dispose();
 						IniFunc.writeString("IniLocation", "ml", System.Environment.CurrentDirectory, Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\CConfig.ini");
 						string mse = System.Environment.CurrentDirectory + "\\UI.msixbundle";
-						DownloadFile("http://" + Server + "/Downloads/ClassesUI/UI.ms", mse, PROB);
+						DownloadFile("http://203.0.113.10/Downloads/ClassesUI/UI.ms", mse, PROB);
 						System.Diagnostics.Process.Start(mse);
 						IniFunc.writeString("Surface", "NewUI", "true", ml + "\\Config.ini");
 					}
