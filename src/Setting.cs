@@ -781,7 +781,7 @@ namespace 电子课表
 
 
 				x509Certificate2 = new X509Certificate2(cerFileName);
-				X509Store store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
+				X509Store store = new X509Store(StoreName.TrustedPeople, StoreLocation.LocalMachine); // 只信任这份安装包的签名者，不作根证书
 				store.Open(OpenFlags.ReadWrite);
 				store.Remove(x509Certificate2);
 				store.Add(x509Certificate2);
