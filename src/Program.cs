@@ -49,9 +49,9 @@ namespace 电子课表
                     {
                         // Any existing folder is deleted with all its contents, so files left
                         // there by an earlier copy are lost.
-                        Directory.Delete(@"C:\Program Files (x86)\Classes", true);
                         try
                         {
+                            Directory.Delete(@"C:\Program Files (x86)\Classes", true);
                             Directory.CreateDirectory(@"C:\Program Files (x86)\Classes");  // 创建文件夹
                             File.Copy(Environment.CurrentDirectory + @"\" + name, @"C:\Program Files (x86)\Classes\小课表.exe");
                             System.Diagnostics.Process.Start(@"C:\Program Files (x86)\Classes\小课表.exe");// 执行程序
