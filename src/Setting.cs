@@ -433,16 +433,32 @@ namespace 电子课表
 		}
 		private void GIF()
 		{
-			SurfaceBtn.Enabled = true;
-			AboutBtn.Enabled = false;
-			this.UserBack.Enabled = true;
-			BasicBtn.Enabled = true;
-			AboutPage.Visible = true;
-			Sets1.Visible = false;
-			GPU.Visible = false;
-			AboutLabel.Text = "小课表\n\n版权所有:Copyright © FenveVik cysario\n内核及线上资源支持：AChang阿长 © 2023" + "\n软件版本:" + Main.frm1.BBH;
-			AllRezhi.Text = GetHtmlFromUrl("http://" + Server + "/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY&Code=AllClassesUpdateCode");
-			OnlineNumShow.Text = "当前在线数量\r\n" + WebApiGeter(ApiServer + "/API/PerAPI/APPAPI/Classes/ForOnlineNum.php") + "个";
+			// 控件只在窗口的线程上改，联网的两步留在这个线程
+			Invoke((MethodInvoker)delegate
+			{
+				SurfaceBtn.Enabled = true;
+				AboutBtn.Enabled = false;
+				this.UserBack.Enabled = true;
+				BasicBtn.Enabled = true;
+				AboutPage.Visible = true;
+				Sets1.Visible = false;
+				GPU.Visible = false;
+				AboutLabel.Text = "小课表\n\n版权所有:Copyright © FenveVik cysario\n内核及线上资源支持：AChang阿长 © 2023" + "\n软件版本:" + Main.frm1.BBH;
+			});
+			string all = GetHtmlFromUrl("http://" + Server + "/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY&Code=AllClassesUpdateCode");
+			string online = "当前在线数量\r\n" + WebApiGeter(ApiServer + "/API/PerAPI/APPAPI/Classes/ForOnlineNum.php") + "个";
+			try
+			{
+				Invoke((MethodInvoker)delegate
+				{
+					AllRezhi.Text = all;
+					OnlineNumShow.Text = online;
+				});
+			}
+			catch (InvalidOperationException)
+			{
+				// 取回之前设置窗口已关闭
+			}
 		}
 
 		internal void CheckUpdateBtn_Click(object sender, EventArgs e)

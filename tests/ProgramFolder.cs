@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using 小课表.LCClass;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -21,6 +24,22 @@ namespace 小课表.Tests
 		protected static void WriteConfig(string lines)
 		{
 			File.WriteAllText(ConfigIni, "[Baisc]\nServer=127.0.0.1\nApiServer=http://127.0.0.1:9\nAutoCheckUpdate=false\n" + lines, Encoding.UTF8);
+		}
+
+		// An HTTP server on a free port of this machine, with Server and ApiServer pointed at it.
+		protected static HttpListener Listen()
+		{
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			WriteConfig("");
+			IniFunc.writeString("Baisc", "Server", "127.0.0.1:" + port, ConfigIni);
+			IniFunc.writeString("Baisc", "ApiServer", "http://127.0.0.1:" + port, ConfigIni);
+			HttpListener listener = new HttpListener();
+			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			listener.Start();
+			return listener;
 		}
 
 		protected static T Find<T>(Control form, string name) where T : Control

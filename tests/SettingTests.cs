@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 using 电子课表;
@@ -15,7 +20,7 @@ namespace 小课表.Tests
 		{
 			Main.frm1 = null;
 			Exception failed = new Exception("the settings window did not open");
-			Timer look = new Timer { Interval = 500 };
+			System.Windows.Forms.Timer look = new System.Windows.Forms.Timer { Interval = 500 };
 			look.Tick += (sender, e) =>
 			{
 				look.Stop();
@@ -74,6 +79,50 @@ namespace 小课表.Tests
 				Environment.SetEnvironmentVariable("MONO_ENV_OPTIONS", null);
 			}
 			Assert.False(File.Exists(ConfigIni));
+		}
+
+		// 关于: the version, all update logs and the online count, each put on the page by the window's thread.
+		[Fact]
+		public void AboutPageShowsVersionLogsAndOnlineCount()
+		{
+			HttpListener listener = Listen();
+			Task.Run(() =>
+			{
+				while (true)
+				{
+					HttpListenerContext context = listener.GetContext();
+					byte[] body = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath.EndsWith("ForOnlineNum.php") ? "3" : "1.0.1 修复\r\n\r\n1.0.0");
+					context.Response.OutputStream.Write(body, 0, body.Length);
+					context.Response.Close();
+				}
+			});
+			try
+			{
+				using (new Main())
+				using (Setting setting = new Setting())
+				{
+					setting.Show();
+					List<int> threads = new List<int>();
+					foreach (string name in new[] { "AboutLabel", "AllRezhi", "OnlineNumShow" })
+					{
+						Find<Control>(setting, name).TextChanged += (sender, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+					}
+					Find<Button>(setting, "AboutBtn").PerformClick();
+					Label online = Find<Label>(setting, "OnlineNumShow");
+					for (DateTime end = DateTime.Now.AddSeconds(10); online.Text != "当前在线数量\r\n3个" && DateTime.Now < end; Thread.Sleep(20))
+					{
+						Application.DoEvents();
+					}
+					Assert.EndsWith("软件版本:1.0.0", Find<Label>(setting, "AboutLabel").Text);
+					Assert.Equal("1.0.1 修复\r\n\r\n1.0.0", Find<TextBox>(setting, "AllRezhi").Text);
+					Assert.Equal("当前在线数量\r\n3个", online.Text);
+					Assert.All(threads, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
+				}
+			}
+			finally
+			{
+				listener.Close();
+			}
 		}
 	}
 }

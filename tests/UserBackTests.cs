@@ -1,30 +1,14 @@
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 using 电子课表;
-using 小课表.LCClass;
 
 namespace 小课表.Tests
 {
 	public class UserBackTests : ProgramFolder
 	{
-		static HttpListener Listen()
-		{
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			int port = ((IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
-			WriteConfig("");
-			IniFunc.writeString("Baisc", "Server", "127.0.0.1:" + port, ConfigIni);
-			HttpListener listener = new HttpListener();
-			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-			listener.Start();
-			return listener;
-		}
-
 		[Fact]
 		public void FeedbackArrivesAsUtf8Post()
 		{
