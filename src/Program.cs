@@ -35,9 +35,7 @@ namespace 电子课表
                         try
                         {
                             Directory.CreateDirectory(@"C:\Program Files (x86)\Classes");  // 创建文件夹
-                            // The source is built from the current directory rather than
-                            // StartupPath, so it assumes both point to the desktop.
-                            File.Copy(Environment.CurrentDirectory + @"\" + name, @"C:\Program Files (x86)\Classes\小课表.exe");
+                            File.Copy(Application.StartupPath + @"\" + name, @"C:\Program Files (x86)\Classes\小课表.exe");
                             System.Diagnostics.Process.Start(@"C:\Program Files (x86)\Classes\小课表.exe");// 执行程序
                         }
                         catch (Exception ex)
@@ -53,7 +51,7 @@ namespace 电子课表
                         {
                             Directory.Delete(@"C:\Program Files (x86)\Classes", true);
                             Directory.CreateDirectory(@"C:\Program Files (x86)\Classes");  // 创建文件夹
-                            File.Copy(Environment.CurrentDirectory + @"\" + name, @"C:\Program Files (x86)\Classes\小课表.exe");
+                            File.Copy(Application.StartupPath + @"\" + name, @"C:\Program Files (x86)\Classes\小课表.exe");
                             System.Diagnostics.Process.Start(@"C:\Program Files (x86)\Classes\小课表.exe");// 执行程序
                         }
                         catch (Exception ex)
@@ -87,11 +85,10 @@ namespace 电子课表
             }
             else
             {
-                // A relative name is looked up in the current working directory, which may not be
-                // the program folder.
-                if (File.Exists("Update.exe"))
+                // 检查更新把 Update.exe 下载到程序目录
+                if (File.Exists(Application.StartupPath + @"\Update.exe"))
                 {
-                    File.Delete("Update.exe");
+                    File.Delete(Application.StartupPath + @"\Update.exe");
                 }
 
                 Application.EnableVisualStyles();

@@ -64,7 +64,9 @@ namespace 电子课表
 
 				if (IniFunc.getString("Baisc", "ZRSs", "", ml + "\\Config.ini") == "true")
 				{
+					ZRSs.CheckedChanged -= ZRSs_CheckedChanged; // 载入时不弹开启提示
 					ZRSs.Checked = true;
+					ZRSs.CheckedChanged += ZRSs_CheckedChanged;
 					ZRSBox.Enabled = true;
 					ZRSBox.Text = IniFunc.getString("Baisc", "ZRSName", "", ml + "\\Config.ini");
 				}
@@ -152,7 +154,7 @@ namespace 电子课表
 				else
 				{ comboBox1.Enabled = false; }
 				trackBar1.Value = int.Parse(IniFunc.getString("Surface", "LargeOpp", "0", ml + "\\Config.ini"));
-				if (!File.Exists(System.Environment.CurrentDirectory + @"\UpdateBackup\Backup.bke"))
+				if (!File.Exists(ml + @"\UpdateBackup\Backup.bke"))
 				{
 					BackUpdate.Enabled = false;
 				}
@@ -264,6 +266,7 @@ namespace 电子课表
 				{
 					auStart.SetValue(assemblyName, assemblyPath);
 				}
+				auStart.Close();
 			}
 			catch
 			{
@@ -291,6 +294,7 @@ namespace 电子课表
 				{
 					auStart.GetValue(assemblyName);
 				}
+				auStart.Close();
 			}
 			catch
 			{
@@ -476,7 +480,13 @@ namespace 电子课表
 						notifyIcon1.Visible = true;
 						notifyIcon1.ShowBalloonTip(0);
 						string gg = Application.StartupPath + "\\Update.exe";
-						HttpDownloadFile(GetHtmlFromUrl("http://" + Server + "/API/GetUpdateLoca/Classes.php"), gg);
+						string loca = GetHtmlFromUrl("http://" + Server + "/API/GetUpdateLoca/Classes.php");
+						if (loca == null)
+						{
+							MessageBox.Show("获取更新失败，请检查网络后重试！", "电子课表更新", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							return;
+						}
+						HttpDownloadFile(loca, gg);
 						Process.Start(gg, "UpdateCode" + ue);
 						Process.GetCurrentProcess().Kill();
 					}
@@ -524,6 +534,7 @@ namespace 电子课表
 			}
 			catch
 			{
+				clientSocket.Close();
 				return "error";
 			}
 
@@ -543,7 +554,17 @@ namespace 电子课表
 
 			//接受服务端发送来的数据
 			Thread.Sleep(1000);
-			int receiveLength = clientSocket.Receive(result);
+			clientSocket.ReceiveTimeout = 10000; // 服务端不回答时不一直等下去
+			int receiveLength;
+			try
+			{
+				receiveLength = clientSocket.Receive(result);
+			}
+			catch
+			{
+				clientSocket.Close();
+				return "error";
+			}
 			string value = Encoding.ASCII.GetString(result, 0, receiveLength);
 
 			//关闭socket
@@ -558,33 +579,37 @@ namespace 电子课表
 			try
 			{
 				System.Net.HttpWebRequest Myrq = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(URL);
-				System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)Myrq.GetResponse();
-				long totalBytes = myrp.ContentLength;
-				if (prog != null)
+				using (System.Net.HttpWebResponse myrp = (System.Net.HttpWebResponse)Myrq.GetResponse())
 				{
-					prog.Maximum = (int)totalBytes;
-				}
-				System.IO.Stream st = myrp.GetResponseStream();
-				System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create);
-				long totalDownloadedByte = 0;
-				byte[] by = new byte[1024];
-				int osize = st.Read(by, 0, (int)by.Length);
-				while (osize > 0)
-				{
-					totalDownloadedByte = osize + totalDownloadedByte;
-					System.Windows.Forms.Application.DoEvents();
-					so.Write(by, 0, osize);
+					long totalBytes = myrp.ContentLength;
 					if (prog != null)
 					{
-						prog.Value = (int)totalDownloadedByte;
+						prog.Maximum = (int)totalBytes;
 					}
-					osize = st.Read(by, 0, (int)by.Length);
+					using (System.IO.Stream st = myrp.GetResponseStream())
+					using (System.IO.Stream so = new System.IO.FileStream(filename, System.IO.FileMode.Create))
+					{
+						long totalDownloadedByte = 0;
+						byte[] by = new byte[1024];
+						int osize = st.Read(by, 0, (int)by.Length);
+						while (osize > 0)
+						{
+							totalDownloadedByte = osize + totalDownloadedByte;
+							System.Windows.Forms.Application.DoEvents();
+							so.Write(by, 0, osize);
+							if (prog != null)
+							{
+								prog.Value = (int)totalDownloadedByte;
+							}
+							osize = st.Read(by, 0, (int)by.Length);
 
-					float i = (float)totalDownloadedByte / (float)totalBytes;
-					Application.DoEvents();
+							float i = (float)totalDownloadedByte / (float)totalBytes;
+							Application.DoEvents();
+						}
+						so.Close();
+						st.Close();
+					}
 				}
-				so.Close();
-				st.Close();
 			}
 			catch (System.Exception)
 			{
@@ -597,19 +622,21 @@ namespace 电子课表
 			// 设置参数
 			HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
 			//发送请求并获取相应回应数据
-			HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-			Stream responseStream = response.GetResponseStream();
+			using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
+			using (Stream responseStream = response.GetResponseStream())
 			//创建本地文件写入流
-			Stream stream = new FileStream(path, FileMode.Create);
-			byte[] bArr = new byte[1024];
-			int size = responseStream.Read(bArr, 0, (int)bArr.Length);
-			while (size > 0)
+			using (Stream stream = new FileStream(path, FileMode.Create))
 			{
-				stream.Write(bArr, 0, size);
-				size = responseStream.Read(bArr, 0, (int)bArr.Length);
+				byte[] bArr = new byte[1024];
+				int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+				while (size > 0)
+				{
+					stream.Write(bArr, 0, size);
+					size = responseStream.Read(bArr, 0, (int)bArr.Length);
+				}
+				stream.Close();
+				responseStream.Close();
 			}
-			stream.Close();
-			responseStream.Close();
 			return path;
 		}
 
@@ -629,8 +656,10 @@ namespace 电子课表
 				//设置连接超时时间
 				hr.Timeout = 30 * 60000;
 				Stream receviceStream = hr.GetResponse().GetResponseStream();
-				StreamReader sr = new StreamReader(receviceStream, Encoding.UTF8);
-				strRet = sr.ReadToEnd();
+				using (StreamReader sr = new StreamReader(receviceStream, Encoding.UTF8))
+				{
+					strRet = sr.ReadToEnd();
+				}
 			}
 			catch (Exception)
 			{
@@ -850,15 +879,15 @@ namespace 电子课表
 
 		private void BackUpdate_Click(object sender, EventArgs e)
 		{
-			string s = Environment.CurrentDirectory + @"\UpdateBackup\Backup.bke";
+			string s = ml + @"\UpdateBackup\Backup.bke";
 			if (File.Exists(s))
 			{
 				DialogResult r = MessageBox.Show("确认回退上一版本？", "警告", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 				if (r == System.Windows.Forms.DialogResult.Yes)
 				{
-					File.Delete("Update.exe");
-					File.Copy(System.Environment.CurrentDirectory + @"\UpdateBackup\Backup.bke", "Update.exe");
-					Process.Start(System.Environment.CurrentDirectory + "\\Update.exe", "UpdateCode");
+					File.Delete(ml + "\\Update.exe");
+					File.Copy(ml + @"\UpdateBackup\Backup.bke", ml + "\\Update.exe");
+					Process.Start(ml + "\\Update.exe", "UpdateCode");
 					Process.GetCurrentProcess().Kill();
 				}
 				else return;
@@ -911,11 +940,13 @@ namespace 电子课表
 		{
 			try
 			{
-				var client = new HttpClient();
-				var response = client.GetAsync(url).Result;
-				response.EnsureSuccessStatusCode();
-				var responseBody = response.Content.ReadAsStringAsync().Result;
-				return responseBody;
+				using (var client = new HttpClient())
+				{
+					var response = client.GetAsync(url).Result;
+					response.EnsureSuccessStatusCode();
+					var responseBody = response.Content.ReadAsStringAsync().Result;
+					return responseBody;
+				}
 			}
 			catch (Exception ex)
 			{
