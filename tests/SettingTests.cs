@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -20,7 +19,7 @@ namespace 小课表.Tests
 		{
 			Main.frm1 = null;
 			Exception failed = new Exception("the settings window did not open");
-			System.Windows.Forms.Timer look = new System.Windows.Forms.Timer { Interval = 500 };
+			Timer look = new Timer { Interval = 500 };
 			look.Tick += (sender, e) =>
 			{
 				look.Stop();
@@ -105,18 +104,18 @@ namespace 小课表.Tests
 					List<int> threads = new List<int>();
 					foreach (string name in new[] { "AboutLabel", "AllRezhi", "OnlineNumShow" })
 					{
-						Find<Control>(setting, name).TextChanged += (sender, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+						Find<Control>(setting, name).TextChanged += (sender, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
 					}
 					Find<Button>(setting, "AboutBtn").PerformClick();
 					Label online = Find<Label>(setting, "OnlineNumShow");
-					for (DateTime end = DateTime.Now.AddSeconds(10); online.Text != "当前在线数量\r\n3个" && DateTime.Now < end; Thread.Sleep(20))
+					for (DateTime end = DateTime.Now.AddSeconds(10); online.Text != "当前在线数量\r\n3个" && DateTime.Now < end; System.Threading.Thread.Sleep(20))
 					{
 						Application.DoEvents();
 					}
 					Assert.EndsWith("软件版本:1.0.0", Find<Label>(setting, "AboutLabel").Text);
 					Assert.Equal("1.0.1 修复\r\n\r\n1.0.0", Find<TextBox>(setting, "AllRezhi").Text);
 					Assert.Equal("当前在线数量\r\n3个", online.Text);
-					Assert.All(threads, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
+					Assert.All(threads, thread => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, thread));
 				}
 			}
 			finally
