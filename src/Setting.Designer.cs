@@ -18,7 +18,7 @@ namespace 电子课表
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Setting));
 			this.Panels = new System.Windows.Forms.FlowLayoutPanel();
-			this.GPU = new System.Windows.Forms.GroupBox();
+			this.SurfacePage = new System.Windows.Forms.GroupBox();
 			this.Askforshadow = new System.Windows.Forms.Label();
 			this.ShadowModCheck = new System.Windows.Forms.CheckBox();
 			this.PROB = new System.Windows.Forms.ProgressBar();
@@ -39,7 +39,7 @@ namespace 电子课表
 			this.ToumdtrackBar = new System.Windows.Forms.TrackBar();
 			this.SeCoBtn = new System.Windows.Forms.Button();
 			this.TMDTEXT = new System.Windows.Forms.Label();
-			this.Sets1 = new System.Windows.Forms.GroupBox();
+			this.BasicPage = new System.Windows.Forms.GroupBox();
 			this.ClickForZRS = new System.Windows.Forms.CheckBox();
 			this.EnterKFZ = new System.Windows.Forms.Button();
 			this.comboBox1 = new System.Windows.Forms.ComboBox();
@@ -69,11 +69,11 @@ namespace 电子课表
 			this.OnlineNumShow = new System.Windows.Forms.Label();
 			this.UpdateInfoOntime = new System.Windows.Forms.Timer(this.components);
 			this.Panels.SuspendLayout();
-			this.GPU.SuspendLayout();
+			this.SurfacePage.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.trackBar1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.ToumdUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.ToumdtrackBar)).BeginInit();
-			this.Sets1.SuspendLayout();
+			this.BasicPage.SuspendLayout();
 			this.AboutPage.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.SuspendLayout();
@@ -81,42 +81,42 @@ namespace 电子课表
 			// Panels
 			// 
 			this.Panels.BackColor = System.Drawing.Color.White;
-			this.Panels.Controls.Add(this.GPU);
-			this.Panels.Controls.Add(this.Sets1);
+			this.Panels.Controls.Add(this.SurfacePage);
+			this.Panels.Controls.Add(this.BasicPage);
 			this.Panels.Controls.Add(this.AboutPage);
 			this.Panels.Location = new System.Drawing.Point(113, 12);
 			this.Panels.Name = "Panels";
 			this.Panels.Size = new System.Drawing.Size(577, 749);
 			this.Panels.TabIndex = 2;
 			// 
-			// GPU
+			// SurfacePage
 			// 
-			this.GPU.BackColor = System.Drawing.Color.White;
-			this.GPU.Controls.Add(this.Askforshadow);
-			this.GPU.Controls.Add(this.ShadowModCheck);
-			this.GPU.Controls.Add(this.PROB);
-			this.GPU.Controls.Add(this.EnterNewUI);
-			this.GPU.Controls.Add(this.CLSFCoPan);
-			this.GPU.Controls.Add(this.SetFcolor);
-			this.GPU.Controls.Add(this.label3);
-			this.GPU.Controls.Add(this.LargeText);
-			this.GPU.Controls.Add(this.trackBar1);
-			this.GPU.Controls.Add(this.ReLocation);
-			this.GPU.Controls.Add(this.AllowImageBackgroud);
-			this.GPU.Controls.Add(this.SelBackImage);
-			this.GPU.Controls.Add(this.TrasMode);
-			this.GPU.Controls.Add(this.FontBtn);
-			this.GPU.Controls.Add(this.ColorPand);
-			this.GPU.Controls.Add(this.ToumdUpDown);
-			this.GPU.Controls.Add(this.ZDCheck);
-			this.GPU.Controls.Add(this.ToumdtrackBar);
-			this.GPU.Controls.Add(this.SeCoBtn);
-			this.GPU.Controls.Add(this.TMDTEXT);
-			this.GPU.Location = new System.Drawing.Point(3, 3);
-			this.GPU.Name = "GPU";
-			this.GPU.Size = new System.Drawing.Size(574, 346);
-			this.GPU.TabIndex = 1;
-			this.GPU.TabStop = false;
+			this.SurfacePage.BackColor = System.Drawing.Color.White;
+			this.SurfacePage.Controls.Add(this.Askforshadow);
+			this.SurfacePage.Controls.Add(this.ShadowModCheck);
+			this.SurfacePage.Controls.Add(this.PROB);
+			this.SurfacePage.Controls.Add(this.EnterNewUI);
+			this.SurfacePage.Controls.Add(this.CLSFCoPan);
+			this.SurfacePage.Controls.Add(this.SetFcolor);
+			this.SurfacePage.Controls.Add(this.label3);
+			this.SurfacePage.Controls.Add(this.LargeText);
+			this.SurfacePage.Controls.Add(this.trackBar1);
+			this.SurfacePage.Controls.Add(this.ReLocation);
+			this.SurfacePage.Controls.Add(this.AllowImageBackgroud);
+			this.SurfacePage.Controls.Add(this.SelBackImage);
+			this.SurfacePage.Controls.Add(this.TrasMode);
+			this.SurfacePage.Controls.Add(this.FontBtn);
+			this.SurfacePage.Controls.Add(this.ColorPand);
+			this.SurfacePage.Controls.Add(this.ToumdUpDown);
+			this.SurfacePage.Controls.Add(this.ZDCheck);
+			this.SurfacePage.Controls.Add(this.ToumdtrackBar);
+			this.SurfacePage.Controls.Add(this.SeCoBtn);
+			this.SurfacePage.Controls.Add(this.TMDTEXT);
+			this.SurfacePage.Location = new System.Drawing.Point(3, 3);
+			this.SurfacePage.Name = "SurfacePage";
+			this.SurfacePage.Size = new System.Drawing.Size(574, 346);
+			this.SurfacePage.TabIndex = 1;
+			this.SurfacePage.TabStop = false;
 			// 
 			// Askforshadow
 			// 
@@ -315,24 +315,24 @@ namespace 电子课表
 			this.TMDTEXT.TabIndex = 0;
 			this.TMDTEXT.Text = "透明度(%)";
 			// 
-			// Sets1
+			// BasicPage
 			// 
-			this.Sets1.BackColor = System.Drawing.Color.White;
-			this.Sets1.Controls.Add(this.ClickForZRS);
-			this.Sets1.Controls.Add(this.EnterKFZ);
-			this.Sets1.Controls.Add(this.comboBox1);
-			this.Sets1.Controls.Add(this.ZQZC);
-			this.Sets1.Controls.Add(this.AutoCheckUpdate);
-			this.Sets1.Controls.Add(this.DoubleOnceChange);
-			this.Sets1.Controls.Add(this.DoubleMode);
-			this.Sets1.Controls.Add(this.ZRSBox);
-			this.Sets1.Controls.Add(this.ZRSs);
-			this.Sets1.Controls.Add(this.AutoStart);
-			this.Sets1.Location = new System.Drawing.Point(3, 355);
-			this.Sets1.Name = "Sets1";
-			this.Sets1.Size = new System.Drawing.Size(574, 346);
-			this.Sets1.TabIndex = 0;
-			this.Sets1.TabStop = false;
+			this.BasicPage.BackColor = System.Drawing.Color.White;
+			this.BasicPage.Controls.Add(this.ClickForZRS);
+			this.BasicPage.Controls.Add(this.EnterKFZ);
+			this.BasicPage.Controls.Add(this.comboBox1);
+			this.BasicPage.Controls.Add(this.ZQZC);
+			this.BasicPage.Controls.Add(this.AutoCheckUpdate);
+			this.BasicPage.Controls.Add(this.DoubleOnceChange);
+			this.BasicPage.Controls.Add(this.DoubleMode);
+			this.BasicPage.Controls.Add(this.ZRSBox);
+			this.BasicPage.Controls.Add(this.ZRSs);
+			this.BasicPage.Controls.Add(this.AutoStart);
+			this.BasicPage.Location = new System.Drawing.Point(3, 355);
+			this.BasicPage.Name = "BasicPage";
+			this.BasicPage.Size = new System.Drawing.Size(574, 346);
+			this.BasicPage.TabIndex = 0;
+			this.BasicPage.TabStop = false;
 			// 
 			// ClickForZRS
 			// 
@@ -636,13 +636,13 @@ namespace 电子课表
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Setting_FormClosed);
 			this.Load += new System.EventHandler(this.Setting_Load);
 			this.Panels.ResumeLayout(false);
-			this.GPU.ResumeLayout(false);
-			this.GPU.PerformLayout();
+			this.SurfacePage.ResumeLayout(false);
+			this.SurfacePage.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.trackBar1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.ToumdUpDown)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.ToumdtrackBar)).EndInit();
-			this.Sets1.ResumeLayout(false);
-			this.Sets1.PerformLayout();
+			this.BasicPage.ResumeLayout(false);
+			this.BasicPage.PerformLayout();
 			this.AboutPage.ResumeLayout(false);
 			this.AboutPage.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
@@ -652,9 +652,9 @@ namespace 电子课表
 
 		private System.Windows.Forms.FlowLayoutPanel Panels;
 		private System.Windows.Forms.Button ResetBtn;
-		private System.Windows.Forms.GroupBox Sets1;
+		private System.Windows.Forms.GroupBox BasicPage;
 		private System.Windows.Forms.CheckBox AutoStart;
-		private System.Windows.Forms.GroupBox GPU;
+		private System.Windows.Forms.GroupBox SurfacePage;
 		private System.Windows.Forms.TrackBar ToumdtrackBar;
 		private System.Windows.Forms.Label TMDTEXT;
 		private System.Windows.Forms.NumericUpDown ToumdUpDown;

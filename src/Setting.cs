@@ -30,8 +30,8 @@ namespace 电子课表
 		{
 			PROB.Visible = false;
 			BasicBtn.Enabled = false;
-			GPU.Visible = false;
-			Sets1.Visible = true;
+			SurfacePage.Visible = false;
+			BasicPage.Visible = true;
 			EnterNewUI.Visible = false;
 			try
 			{
@@ -413,9 +413,9 @@ namespace 电子课表
 			AboutBtn.Enabled = true;
 			this.UserBack.Enabled = true;
 			BasicBtn.Enabled = false;
-			GPU.Visible = false;
+			SurfacePage.Visible = false;
 			AboutPage.Visible = false;
-			Sets1.Visible = true;
+			BasicPage.Visible = true;
 		}
 
 		private void SurfaceBtn_Click(object sender, EventArgs e)
@@ -424,8 +424,8 @@ namespace 电子课表
 			AboutBtn.Enabled = true;
 			this.UserBack.Enabled = true;
 			BasicBtn.Enabled = true;
-			GPU.Visible = true;
-			Sets1.Visible = false;
+			SurfacePage.Visible = true;
+			BasicPage.Visible = false;
 			AboutPage.Visible = false;
 		}
 
@@ -445,8 +445,8 @@ namespace 电子课表
 				this.UserBack.Enabled = true;
 				BasicBtn.Enabled = true;
 				AboutPage.Visible = true;
-				Sets1.Visible = false;
-				GPU.Visible = false;
+				BasicPage.Visible = false;
+				SurfacePage.Visible = false;
 				AboutLabel.Text = "小课表\n\n版权所有:Copyright © FenveVik cysario\n内核及线上资源支持：AChang阿长 © 2023" + "\n软件版本:" + Main.frm1.BBH;
 			});
 			string all = GetHtmlFromUrl("http://" + Server + "/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY&Code=AllClassesUpdateCode");
