@@ -431,11 +431,11 @@ namespace 电子课表
 
 		private void AboutBtn_Click(object sender, EventArgs e)
 		{
-			Thread t = new Thread(GIF);
+			Thread t = new Thread(ShowAboutPage);
 			t.Start();
 
 		}
-		private void GIF()
+		private void ShowAboutPage()
 		{
 			// 控件只在窗口的线程上改，联网的两步留在这个线程
 			Invoke((MethodInvoker)delegate
