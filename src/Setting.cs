@@ -247,10 +247,9 @@ namespace 电子课表
 
 		void AutoStarts()
 		{
-			string filePath = GetType().Assembly.Location;
+			string assemblyPath = GetType().Assembly.Location;
 			try
 			{
-				string assemblyPath = filePath;
 				string assemblyName = assemblyPath.Substring(assemblyPath.LastIndexOf('\\') + 1);
 				RegistryKey auStart = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
 				if (auStart == null)
@@ -276,10 +275,9 @@ namespace 电子课表
 
 		void CancelAutoStart()
 		{
-			string filePath = GetType().Assembly.Location;
+			string assemblyPath = GetType().Assembly.Location;
 			try
 			{
-				string assemblyPath = filePath;
 				string assemblyName = assemblyPath.Substring(assemblyPath.LastIndexOf('\\') + 1);
 				RegistryKey auStart = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", RegistryKeyPermissionCheck.ReadWriteSubTree, RegistryRights.FullControl);
 				if (auStart == null)
@@ -431,8 +429,7 @@ namespace 电子课表
 
 		private void AboutBtn_Click(object sender, EventArgs e)
 		{
-			Thread t = new Thread(ShowAboutPage);
-			t.Start();
+			new Thread(ShowAboutPage).Start();
 
 		}
 		private void ShowAboutPage()
@@ -473,7 +470,7 @@ namespace 电子课表
 				if (ue != Main.frm1.BBH)
 				{
 					DialogResult r = MessageBox.Show("检测到新版本:" + ue + "\n" + GetHtmlFromUrl("http://" + Server + "/API/UpdateInfomation/Scan.php?Keys=YOUR_API_KEY") + "是否更新？\n从服务器源：" + Server, "电子课表更新", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-					if (r == System.Windows.Forms.DialogResult.Yes)
+					if (r == DialogResult.Yes)
 					{
 						notifyIcon1.BalloonTipText = "小课表";
 						notifyIcon1.BalloonTipTitle = "正在后台下载更新，请稍后......";
@@ -514,7 +511,7 @@ namespace 电子课表
 
 		private void ZRSBox_TextChanged(object sender, EventArgs e)
 		{
-			if (ZRSs.Checked == true)
+			if (ZRSs.Checked)
 			{
 				IniFunc.writeString("Baisc", "ZRSName", ZRSBox.Text, ml + "\\Config.ini");
 				Main.frm1.GetConfig();
@@ -542,8 +539,7 @@ namespace 电子课表
 			//获取客户端要发送的信息
 			try
 			{
-				string str = nr;
-				clientSocket.Send(Encoding.ASCII.GetBytes(str));
+				clientSocket.Send(Encoding.ASCII.GetBytes(nr));
 			}
 			catch
 			{
@@ -591,7 +587,7 @@ namespace 电子课表
 					{
 						long totalDownloadedByte = 0;
 						byte[] by = new byte[1024];
-						int osize = st.Read(by, 0, (int)by.Length);
+						int osize = st.Read(by, 0, by.Length);
 						while (osize > 0)
 						{
 							totalDownloadedByte = osize + totalDownloadedByte;
@@ -601,9 +597,8 @@ namespace 电子课表
 							{
 								prog.Value = (int)totalDownloadedByte;
 							}
-							osize = st.Read(by, 0, (int)by.Length);
+							osize = st.Read(by, 0, by.Length);
 
-							float i = (float)totalDownloadedByte / (float)totalBytes;
 							Application.DoEvents();
 						}
 						so.Close();
@@ -628,11 +623,11 @@ namespace 电子课表
 			using (Stream stream = new FileStream(path, FileMode.Create))
 			{
 				byte[] bArr = new byte[1024];
-				int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+				int size = responseStream.Read(bArr, 0, bArr.Length);
 				while (size > 0)
 				{
 					stream.Write(bArr, 0, size);
-					size = responseStream.Read(bArr, 0, (int)bArr.Length);
+					size = responseStream.Read(bArr, 0, bArr.Length);
 				}
 				stream.Close();
 				responseStream.Close();
@@ -643,14 +638,13 @@ namespace 电子课表
 		public string GetHtmlFromUrl(string url)
 		{
 			string strRet = null;
-			if (url == null || url.Trim().ToString() == "")
+			if (url == null || url.Trim() == "")
 			{
 				return strRet;
 			}
-			string targeturl = url.Trim().ToString();
 			try
 			{
-				HttpWebRequest hr = (HttpWebRequest)HttpWebRequest.Create(targeturl);
+				HttpWebRequest hr = (HttpWebRequest)HttpWebRequest.Create(url.Trim());
 				hr.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)";
 				hr.Method = "GET";
 				//设置连接超时时间
@@ -681,8 +675,7 @@ namespace 电子课表
 			ofd.Filter = "图片文件(*.png)|*.png|图片文件(*.jpg)|*.jpg";
 			if (ofd.ShowDialog() == DialogResult.OK)
 			{
-				String copystring = ofd.FileName;
-				IniFunc.writeString("Surface", "BackImageLoca", copystring, ml + "\\Config.ini");
+				IniFunc.writeString("Surface", "BackImageLoca", ofd.FileName, ml + "\\Config.ini");
 				Main.frm1.GetConfig();
 			}
 		}
@@ -785,7 +778,7 @@ namespace 电子课表
 			try
 			{
 				DialogResult r = MessageBox.Show("新版UI现存部分未知可能出现的BUG，更新后可能无法回退此版本\n请在安装界面点击安装，请勿关闭安装程序，否则会造成严重数据错乱！\n若要卸载新UI，请使用开发者模式！\n点击是将会开始部署新版UI，大约5-10分钟，是否继续？", "警告", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-				if (r == System.Windows.Forms.DialogResult.Yes)
+				if (r == DialogResult.Yes)
 				{
 					string cerk = System.Environment.CurrentDirectory + "\\电子课表(WinUI).cer";
 					EnterNewUI.Visible = false;
@@ -883,7 +876,7 @@ namespace 电子课表
 			if (File.Exists(s))
 			{
 				DialogResult r = MessageBox.Show("确认回退上一版本？", "警告", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-				if (r == System.Windows.Forms.DialogResult.Yes)
+				if (r == DialogResult.Yes)
 				{
 					File.Delete(ml + "\\Update.exe");
 					File.Copy(ml + @"\UpdateBackup\Backup.bke", ml + "\\Update.exe");
@@ -944,8 +937,7 @@ namespace 电子课表
 				{
 					var response = client.GetAsync(url).Result;
 					response.EnsureSuccessStatusCode();
-					var responseBody = response.Content.ReadAsStringAsync().Result;
-					return responseBody;
+					return response.Content.ReadAsStringAsync().Result;
 				}
 			}
 			catch (Exception ex)
