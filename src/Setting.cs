@@ -318,10 +318,8 @@ namespace 电子课表
 			ColorPand.BackColor = Color.FromArgb(int.Parse(CR), int.Parse(CG), int.Parse(CB));
 			IniFunc.writeString("Surface", "BackgroundColor", CR + "|" + CG + "|" + CB, ml + "\\Config.ini");
 			Main.frm1.GetConfig();
-			ccolor = 1;
 		}
 
-		private int ccolor;
 		private void ZRSs_CheckedChanged(object sender, EventArgs e)
 		{
 			if (ZRSs.Checked)
