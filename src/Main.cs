@@ -78,7 +78,7 @@ namespace 电子课表
 				day += int.Parse(IniFunc.getString("Baisc", "WeekAddValue", "0", cfg));
 			}
 			bool doubleWeek = IniFunc.getString("Baisc", "DoubleMode", "false", cfg) == "true" && IniFunc.getString("Baisc", "Nowdouble", "false", cfg) == "true";
-			string week = Weeks[day % 7];
+			string week = Weeks[day % Weeks.Length];
 			WeekLabel.Text = doubleWeek ? week + " 双周" : week;
 			List<string> classes = new List<string>();
 			string c;
