@@ -474,15 +474,15 @@ namespace 电子课表
 						notifyIcon1.BalloonTipTitle = "正在后台下载更新，请稍后......";
 						notifyIcon1.Visible = true;
 						notifyIcon1.ShowBalloonTip(0);
-						string gg = Application.StartupPath + "\\Update.exe";
+						string updateExe = Application.StartupPath + "\\Update.exe";
 						string loca = GetHtmlFromUrl("http://" + Server + "/API/GetUpdateLoca/Classes.php");
 						if (loca == null)
 						{
 							MessageBox.Show("获取更新失败，请检查网络后重试！", "电子课表更新", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							return;
 						}
-						HttpDownloadFile(loca, gg);
-						Process.Start(gg, "UpdateCode" + ue);
+						HttpDownloadFile(loca, updateExe);
+						Process.Start(updateExe, "UpdateCode" + ue);
 						Process.GetCurrentProcess().Kill();
 					}
 				}
